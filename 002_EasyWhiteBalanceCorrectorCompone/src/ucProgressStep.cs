@@ -12,6 +12,7 @@ using System.Diagnostics;
 using EasyWhiteBalanceCorrector.Properties;
 using EasyWhiteBalanceCorrector.Classes;
 using CommonLibrary.Components;
+using LogLibrary;
 
 namespace EasyWhiteBalanceCorrector.Components
 {
@@ -157,7 +158,7 @@ namespace EasyWhiteBalanceCorrector.Components
             ucProgressPanel.Visible = false;
 
             if (this.isCanceled)
-                this.StepBottomText = StringTranslator.Translate("Correction is Cnacelled. Click Next to continue...");
+                this.StepBottomText = StringTranslator.Translate("Correction is Cancelled. Click Next to continue...");
             else
                 this.StepBottomText = StringTranslator.Translate("Correction is complete. Click Next to continue...");
         }
@@ -243,14 +244,11 @@ namespace EasyWhiteBalanceCorrector.Components
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            if (Settings.GetSettings().ConfirmProgressCancel)
+            if (!Settings.GetSettings().ConfirmProgressCancel ||
+                MessageBox.Show(this, CloseConfirmationText, CloseConfirmationTitle, MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                if (MessageBox.Show(this, CloseConfirmationText, CloseConfirmationTitle, MessageBoxButtons.OKCancel) == DialogResult.OK)
-                {
-                    this.isCanceled = true;
-                    btnCancel.Enabled = false;
-                }
-
+                this.isCanceled = true;
+                btnCancel.Enabled = false;
             }
         }
 
