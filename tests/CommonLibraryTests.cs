@@ -34,12 +34,13 @@ namespace Tests
         public void TrialExpired_AfterThirtyDaysPlusExtraDaysFromFirstUse()
         {
             string application = "CommonLibraryTests.Trial" + Guid.NewGuid().ToString("N");
+            string key = @"HKEY_CURRENT_USER\Software\" + application + @"\Limitation";
             try
             {
                 Assert.False(Limitation.GetInstance().TrialExpired(application, 0));
-                SetTrialFirstDay(application, DateTime.Today.AddDays(-30));
+                Registry.SetValue(key, "FirstDay", DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"));
                 Assert.False(Limitation.GetInstance().TrialExpired(application, 0));
-                SetTrialFirstDay(application, DateTime.Today.AddDays(-31));
+                Registry.SetValue(key, "FirstDay", DateTime.Today.AddDays(-31).ToString("yyyy-MM-dd"));
                 Assert.True(Limitation.GetInstance().TrialExpired(application, 0));
                 Assert.False(Limitation.GetInstance().TrialExpired(application, 1));
             }
@@ -47,15 +48,6 @@ namespace Tests
             {
                 Registry.CurrentUser.DeleteSubKeyTree(@"Software\" + application, false);
             }
-        }
-
-        /// <summary>
-        /// Moves the first day of the application's trial, as if it had been used since then.
-        /// </summary>
-        public static void SetTrialFirstDay(string application, DateTime firstDay)
-        {
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\" + application + @"\Limitation"))
-                key.SetValue("FirstDay", firstDay.ToString("yyyy-MM-dd"));
         }
 
         [Fact]

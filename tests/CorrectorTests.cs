@@ -98,7 +98,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Next_SavesTheResizeSettings()
+        public void Next_SavesTheResizeSettingsAndClosesOnTheLastStep()
         {
             using (MainForm form = new MainForm(new string[0]))
             {
@@ -106,13 +106,18 @@ namespace Tests
                 Find<NumericUpDown>(form, "nudCompression").Value = 55;
                 Find<CheckBox>(form, "cbResize").Checked = true;
                 Find<NumericUpDown>(form, "nudBorder").Value = 7;
-                Find<Button>(form, "btnNext").PerformClick();
+                Button next = Find<Button>(form, "btnNext");
+                next.PerformClick();
 
                 Assert.Equal(55, Settings.GetSettings().Compression);
                 Assert.True(Settings.GetSettings().UseReSize);
                 string key = @"HKEY_CURRENT_USER\Software\" + ProgrammInfo.Instance.Name + @"\Settings";
                 Assert.Equal("55", Registry.GetValue(key, "Compression", null));
                 Assert.Equal("7", Registry.GetValue(key, "Border", null));
+
+                WaitFor(() => next.Enabled);
+                next.PerformClick();
+                Assert.True(form.IsDisposed);
             }
         }
 
