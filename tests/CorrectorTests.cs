@@ -140,8 +140,13 @@ namespace Tests
             AssertChannelsStretched(Path.Combine(folder, "b.jpg"));
             Assert.Equal(source, File.ReadAllBytes(jpg));
 
-            using (Correct(new[] { jpg })) { }
-            Assert.True(File.Exists(Path.Combine(folder, "a_2.jpg")));
+            using (MainForm form = Correct(new[] { jpg }))
+            {
+                Find<ucProgressStep>(form, "ucProgressStep").ShowStep();
+                WaitFor(() => Find<Button>(form, "btnNext").Enabled);
+                Assert.Equal("1 of 1", Find<Label>(form, "lblProgress").Text);
+            }
+            Assert.True(File.Exists(Path.Combine(folder, "a_3.jpg")));
         }
 
         [Fact]
@@ -229,7 +234,7 @@ namespace Tests
 
             settings.AbsoluteSize = false;
             settings.Percentage = 50;
-            Assert.Equal(new Size(950, 500), ucProgressStep.ResizeImage(new Bitmap(1999, 1000)).Size);
+            Assert.Equal(new Size(999, 500), ucProgressStep.ResizeImage(new Bitmap(1999, 1000)).Size);
 
             settings.AbsoluteSize = true;
             settings.MaxSize = 1000;

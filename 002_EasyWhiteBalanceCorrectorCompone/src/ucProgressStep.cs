@@ -210,9 +210,10 @@ namespace EasyWhiteBalanceCorrector.Components
 
         public override void ShowStep()
         {
-            // Resets the cancel flag each time the step is shown, so a step stopped before can run
-            // again.
+            // Resets the cancel flag and the finished-file count each time the step is shown, so a
+            // step run or stopped before can run again.
             this.isCanceled = false;
+            this.currentIndex = 0;
             this.StepBottomText = StringTranslator.Translate("Please wait while correction is performed");
 
             // The ellipsis signals that a confirmation dialog follows.
@@ -304,7 +305,8 @@ namespace EasyWhiteBalanceCorrector.Components
             {
                 // Copying into a new Bitmap gives a 32bpp ARGB image, so Graphics.FromImage below
                 // also works for sources with indexed pixel formats.
-                img = new Bitmap(Image.FromFile(file.GetFullPath()));
+                using (Image source = Image.FromFile(file.GetFullPath()))
+                    img = new Bitmap(source);
             }
             catch (Exception ex)
             {
@@ -325,15 +327,18 @@ namespace EasyWhiteBalanceCorrector.Components
                     // nothing is scaled.
                     if (Settings.GetSettings().UseDemoMode)
                     {
-                        g.DrawImage(BitmapStretchColorLevels.StretchColorLevel(img, Settings.GetSettings().PixelsSaturatedToBlack, Settings.GetSettings().PixelsSaturatedToWhite),
-                           new Rectangle(img.Width / 2, 0, img.Width / 2, img.Height), new Rectangle(img.Width / 2, 0, img.Width / 2, img.Height), GraphicsUnit.Pixel);
+                        using (Bitmap corrected = BitmapStretchColorLevels.StretchColorLevel(img, Settings.GetSettings().PixelsSaturatedToBlack, Settings.GetSettings().PixelsSaturatedToWhite))
+                            g.DrawImage(corrected,
+                               new Rectangle(img.Width / 2, 0, img.Width / 2, img.Height), new Rectangle(img.Width / 2, 0, img.Width / 2, img.Height), GraphicsUnit.Pixel);
                         g.DrawLine(Pens.White, img.Width / 2, 0, img.Width / 2, img.Height);
                     }
                     else
                     {
-                        g.DrawImage(BitmapStretchColorLevels.StretchColorLevel(img, Settings.GetSettings().PixelsSaturatedToBlack, Settings.GetSettings().PixelsSaturatedToWhite),
-                            new Rectangle(0, 0, img.Width, img.Height), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
+                        using (Bitmap corrected = BitmapStretchColorLevels.StretchColorLevel(img, Settings.GetSettings().PixelsSaturatedToBlack, Settings.GetSettings().PixelsSaturatedToWhite))
+                            g.DrawImage(corrected,
+                                new Rectangle(0, 0, img.Width, img.Height), new Rectangle(0, 0, img.Width, img.Height), GraphicsUnit.Pixel);
                     }
+                    g.Dispose();
                     worker.ReportProgress(0, null);
 
                     SetPropertyItemString(img, "EWBC");
@@ -341,7 +346,9 @@ namespace EasyWhiteBalanceCorrector.Components
                     // resize
                     if (Settings.GetSettings().UseReSize)
                     {
-                        img = ResizeImage(img);
+                        Bitmap resized = ResizeImage(img);
+                        img.Dispose();
+                        img = resized;
                     }
                     // save
                     ImageCodecInfo info;
@@ -378,6 +385,10 @@ namespace EasyWhiteBalanceCorrector.Components
                     file.Status = ex.Message;
                     file.ImgIndex = 1;
                 }
+                finally
+                {
+                    img.Dispose();
+                }
             }
             worker.ReportProgress(0, null);
         }
@@ -404,10 +415,9 @@ namespace EasyWhiteBalanceCorrector.Components
             }
             else
             {
-                // Integer division truncates to whole hundreds before scaling. For example, width
-                // 1999 at 50 percent gives 19*50 = 950, and any side under 100 pixels becomes 0.
-                destinationSize.Width = (destinationSize.Width / 100) * Settings.GetSettings().Percentage;
-                destinationSize.Height = (destinationSize.Height / 100) * Settings.GetSettings().Percentage;
+                // Scales before dividing, so width 1999 at 50 percent gives 999.
+                destinationSize.Width = destinationSize.Width * Settings.GetSettings().Percentage / 100;
+                destinationSize.Height = destinationSize.Height * Settings.GetSettings().Percentage / 100;
             }
             // Keeps both sides at least 1, because a Bitmap cannot be created with a zero or
             // negative size.
