@@ -244,7 +244,7 @@ namespace CommonLibrary.BaseForms
             //Creating XML Reader
             try
             {
-                XmlReader reader = XmlReader.Create(_ProgrammResourse.ProgrammPADFile);
+                using (XmlReader reader = XmlReader.Create(_ProgrammResourse.ProgrammPADFile))
                 while (reader.Read())
                 {
                     // Only the first Program_Version element is checked. The next Read moves onto

@@ -256,9 +256,9 @@ namespace EasyWhiteBalanceCorrector.Components
         private string GetNewFileName(FileItem file)
         {
             string ext = file.Extension;
-            // Cuts the name at the first place the extension text occurs. If it does not occur,
-            // IndexOf returns -1 and Remove throws.
-            string name = file.Name.Remove(file.Name.IndexOf(ext));
+            // Cuts the extension off the end of the name. If it does not occur, LastIndexOf
+            // returns -1 and Remove throws.
+            string name = file.Name.Remove(file.Name.LastIndexOf(ext));
             string path = string.Empty;
             if (!(CommonLibrary.BaseClasses.BaseSettings<CommonLibrary.Components.Steps.TargetFolderSettings>.GetSettings().SaveInTarget && 
                 !string.IsNullOrEmpty(CommonLibrary.BaseClasses.BaseSettings<CommonLibrary.Components.Steps.TargetFolderSettings>.GetSettings().TargetFolder)))
@@ -274,23 +274,20 @@ namespace EasyWhiteBalanceCorrector.Components
             int number = 1;
             // The output uses the extension field, not the source file's extension.
             string fileName = string.Format("{0}{1}.{2}", path, name, extension);
-            bool IsError = false;
 
             // Tries name_1, name_2 and so on after the plain name. Once the counter reaches 1000
-            // it gives up and returns an empty string.
+            // it gives up and throws, so the worker marks the file with the message.
             while (System.IO.File.Exists(fileName))
             {
                 fileName = string.Format("{0}{1}_{2}.{3}", path, name, number, extension);
                 number++;
                 if (number == 1000)
                 {
-                    IsError = true;
-                    worker.ReportProgress(0, StringTranslator.Translate("Error: Can not create file. More than 1000 files with the same name."));
-                    break;
+                    throw new Exception(StringTranslator.Translate("Error: Can not create file. More than 1000 files with the same name."));
                 }
             }
 
-            return IsError ? "" : fileName;
+            return fileName;
         }
 
         private static void SetPropertyItemString(Image srcImg, string value)
@@ -438,7 +435,8 @@ namespace EasyWhiteBalanceCorrector.Components
                 using (Graphics g = Graphics.FromImage(newImg))
                 {
                     g.FillRectangle(Brushes.White, 0, 0, destinationSize.Width, destinationSize.Height);
-                    g.DrawImage(new Bitmap(img, sourceSize), border, border);
+                    using (Bitmap scaled = new Bitmap(img, sourceSize))
+                        g.DrawImage(scaled, border, border);
                 }
                 return newImg;
             }
