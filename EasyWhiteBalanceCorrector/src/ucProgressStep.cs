@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Resources;
 using System.Windows.Forms;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 
